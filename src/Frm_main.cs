@@ -194,7 +194,7 @@ namespace DXexamSystem
             // A saved image named after the software is tried first. If it is missing, a QR code
             // is generated only when the copy is registered, both network checks pass and an order
             // id exists. Otherwise the bundled image is shown.
-            string imgname = System.Windows.Forms.Application.StartupPath + "\\" + RegClass.PublicRegVar.SoftName + "temp.jpg";
+            string imgname = System.Windows.Forms.Application.StartupPath + "/" + RegClass.PublicRegVar.SoftName + "temp.jpg";
             if (File.Exists(imgname))
             {
                 im_wx = System.Drawing.Image.FromFile(imgname);
