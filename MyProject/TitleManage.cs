@@ -15,7 +15,8 @@ namespace MyProject
     {
         private readonly MyModule MyMc = new MyModule();
         private readonly TabControl tabControl2 = new TabControl { Dock = DockStyle.Fill };
-        private readonly DataGridView dgv = new DataGridView { Dock = DockStyle.Fill, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+        // Rows are added with 添加: the grid's own new row loses what is typed into it under Mono.
+        private readonly DataGridView dgv = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
         private DataTable dt;
 
         public TitleManage()
@@ -24,10 +25,13 @@ namespace MyProject
             {
                 tabControl2.TabPages.Add(type, type);
             }
+            var bt_add = new Button { Text = "添加", Dock = DockStyle.Bottom, Height = 30, ForeColor = Color.Black };
             var bt_save = new Button { Text = "保存", Dock = DockStyle.Bottom, Height = 30, ForeColor = Color.Black };
+            bt_add.Click += (s, e) => dt?.Rows.Add();
             bt_save.Click += bt_save_Click;
             tabControl2.SelectedIndexChanged += tabControl2_SelectedIndexChanged;
             Controls.Add(tabControl2);
+            Controls.Add(bt_add);
             Controls.Add(bt_save);
         }
 
@@ -43,14 +47,16 @@ namespace MyProject
             dgv.DataSource = dt;
             if (dt != null)
             {
-                dgv.Columns["ID"].Visible = false;
+                // Hiding the column breaks entering the new row under Mono, so it stays, read-only.
+                dgv.Columns["ID"].ReadOnly = true;
             }
         }
 
         private void bt_save_Click(object sender, EventArgs e)
         {
-            dgv.EndEdit();
             if (dt == null) return;
+            dgv.EndEdit();
+            BindingContext[dt].EndCurrentEdit();
             var sqlList = new List<SqlStrParameter>();
             foreach (DataRow row in dt.Rows)
             {

@@ -103,15 +103,20 @@ namespace ExamSystem.Tests
                 Tool(main, 5);
                 var manage = Field<TitleManage>(main, "titleManage1");
                 var grid = All<DataGridView>(manage).Single();
-                var dt = (DataTable)grid.DataSource;
-                dt.Rows.Add(null, "1+1=? A.1 B.2", "B");
-                dt.Rows.Add(null, "2+2=? A.4 B.5", "A");
+                System.Action<string, string> add = (title, answer) =>
+                {
+                    Click(manage, "添加");
+                    grid.Rows[grid.Rows.Count - 1].Cells["题目"].Value = title;
+                    grid.Rows[grid.Rows.Count - 1].Cells["答案"].Value = answer;
+                };
+                add("1+1=? A.1 B.2", "B");
+                add("2+2=? A.4 B.5", "A");
                 Click(manage, "保存");
                 Field<TabControl>(manage, "tabControl2").SelectedIndex = 2;
-                ((DataTable)grid.DataSource).Rows.Add(null, "地球是圆的", "对");
+                add("地球是圆的", "对");
                 Click(manage, "保存");
                 Field<TabControl>(manage, "tabControl2").SelectedIndex = 0;
-                dt = (DataTable)grid.DataSource;
+                var dt = (DataTable)grid.DataSource;
                 Assert.Equal(2, dt.Rows.Count);
                 dt.Rows[0]["答案"] = "A";
                 dt.Rows[1].Delete();
