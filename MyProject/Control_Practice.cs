@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
@@ -90,7 +91,7 @@ namespace MyProject
         {
             if (!right)
             {
-                MyMc.getsqlcom(new System.Collections.Generic.List<SqlStrParameter> { WrongSql(row) });
+                MyMc.getsqlcom(new List<SqlStrParameter> { WrongSql(row) });
             }
         }
 
