@@ -221,6 +221,8 @@ namespace DXexamSystem
 
 
             tishi.ShowDialog();
+            tishi.Dispose();
+            im_wx.Dispose();
 
 
         }

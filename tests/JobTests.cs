@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
@@ -222,14 +224,26 @@ namespace ExamSystem.Tests
         {
             string saved = Path.Combine(Dir, "顶伯单机版考试系统temp.jpg");
             File.Delete(saved);
+            var images = new List<Image>();
+            var sizes = new List<Size>();
+            Action<Form> look = f =>
+            {
+                images.Add(((Frm_tishi)f).pic.BackgroundImage);
+                sizes.Add(images.Last().Size);
+                f.Close();
+            };
+            Answers.Enqueue(Ok);
+            Answers.Enqueue(look);
+            Answers.Enqueue(look);
             Run(main =>
             {
                 Tool(main, 7);
-                Assert.Equal(new Size(32, 32), ((Frm_tishi)Seen.Last()).pic.BackgroundImage.Size);
                 using (var bmp = new Bitmap(40, 20)) bmp.Save(saved, System.Drawing.Imaging.ImageFormat.Jpeg);
                 Menu(main, "使用教程");
-                Assert.Equal(new Size(40, 20), ((Frm_tishi)Seen.Last()).pic.BackgroundImage.Size);
             });
+            Assert.Equal(new[] { new Size(32, 32), new Size(40, 20) }, sizes);
+            Assert.All(Seen.OfType<Frm_tishi>(), f => Assert.True(f.IsDisposed));
+            Assert.Throws<ArgumentException>(() => images[1].Width);
         }
 
         [Fact]
