@@ -31,21 +31,21 @@ namespace DXexamSystem
             try
             {
                 InitializeComponent();
-                                    this.Text = RegClass.PublicRegVar.proinfo.brand + "单机版考试系统";
-                                    lb_time.Text = RegClass.PublicRegVar.proinfo.worker;
-                                    // This builds an ordering clause for other code to append. The
-                                    // seed is 0 to 998 and is picked once per launch; for example,
-                                    // 417 gives " order by rnd(417-id)".
-                                    CommonClass.TitleRandom = " order by rnd(" + new Random().Next(999).ToString() + "-id)";
-                                    // A one-pixel item size hides the tab headers, so the toolbar
-                                    // is the only way to switch pages.
-                                    tabControl1.ItemSize = new Size(0, 1);
-                                    // The designer creates every toolbar item with Visible set to
-                                    // false, and they appear only once this loop runs.
-                                    for (int i = 0; i < toolBar1.Items.Count; i++)
-                                    {
-                                        toolBar1.Items[i].Visible = true;
-                                    }
+                this.Text = RegClass.PublicRegVar.proinfo.brand + "单机版考试系统";
+                lb_time.Text = RegClass.PublicRegVar.proinfo.worker;
+                // This builds an ordering clause for other code to append. The
+                // seed is 0 to 998 and is picked once per launch; for example,
+                // 417 gives " order by rnd(417-id)".
+                CommonClass.TitleRandom = " order by rnd(" + new Random().Next(999).ToString() + "-id)";
+                // A one-pixel item size hides the tab headers, so the toolbar
+                // is the only way to switch pages.
+                tabControl1.ItemSize = new Size(0, 1);
+                // The designer creates every toolbar item with Visible set to
+                // false, and they appear only once this loop runs.
+                for (int i = 0; i < toolBar1.Items.Count; i++)
+                {
+                    toolBar1.Items[i].Visible = true;
+                }
             }
             catch (Exception ex)
             {
