@@ -69,7 +69,7 @@ namespace DXexamSystem
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.statusStrip2 = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel5 = new System.Windows.Forms.ToolStripStatusLabel();
-            this.lb_time = new System.Windows.Forms.ToolStripStatusLabel();
+            this.lb_author = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusLabel7 = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusLabel8 = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusLabel9 = new System.Windows.Forms.ToolStripStatusLabel();
@@ -428,7 +428,7 @@ namespace DXexamSystem
             this.statusStrip2.BackColor = System.Drawing.SystemColors.ControlLight;
             this.statusStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripStatusLabel5,
-            this.lb_time,
+            this.lb_author,
             this.toolStripStatusLabel7,
             this.toolStripStatusLabel8,
             this.toolStripStatusLabel9});
@@ -445,12 +445,12 @@ namespace DXexamSystem
             this.toolStripStatusLabel5.Size = new System.Drawing.Size(68, 17);
             this.toolStripStatusLabel5.Text = "软件作者：";
             // 
-            // lb_time
+            // lb_author
             // 
-            this.lb_time.ForeColor = System.Drawing.Color.Black;
-            this.lb_time.Name = "lb_time";
-            this.lb_time.Size = new System.Drawing.Size(152, 17);
-            this.lb_time.Text = "上海顶伯软件科技有限公司";
+            this.lb_author.ForeColor = System.Drawing.Color.Black;
+            this.lb_author.Name = "lb_author";
+            this.lb_author.Size = new System.Drawing.Size(152, 17);
+            this.lb_author.Text = "上海顶伯软件科技有限公司";
             // 
             // toolStripStatusLabel7
             // 
@@ -562,7 +562,7 @@ namespace DXexamSystem
         public System.Windows.Forms.OpenFileDialog openFileDialog1;
         private System.Windows.Forms.StatusStrip statusStrip2;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel5;
-        private System.Windows.Forms.ToolStripStatusLabel lb_time;
+        private System.Windows.Forms.ToolStripStatusLabel lb_author;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel7;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel8;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel9;

@@ -32,7 +32,7 @@ namespace DXexamSystem
             {
                 InitializeComponent();
                 this.Text = RegClass.PublicRegVar.proinfo.brand + "单机版考试系统";
-                lb_time.Text = RegClass.PublicRegVar.proinfo.worker;
+                lb_author.Text = RegClass.PublicRegVar.proinfo.worker;
                 // This builds an ordering clause for other code to append. The
                 // seed is 0 to 998 and is picked once per launch; for example,
                 // 417 gives " order by rnd(417-id)".

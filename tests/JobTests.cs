@@ -48,7 +48,7 @@ namespace ExamSystem.Tests
             Run(main =>
             {
                 Assert.Equal("顶伯单机版考试系统【试用版】   您还有9次试用机会!", main.Text);
-                Assert.Equal("上海顶伯软件科技有限公司", Field<ToolStripStatusLabel>(main, "lb_time").Text);
+                Assert.Equal("上海顶伯软件科技有限公司", Field<ToolStripStatusLabel>(main, "lb_author").Text);
                 Assert.Equal("1.0.0", Field<ToolStripStatusLabel>(main, "toolStripStatusLabel8").Text);
                 Assert.True(Field<Control>(main, "bt_zhuce").Visible);
                 Assert.IsType<Frm_wel>(Seen[0]);
